@@ -1,0 +1,19 @@
+using System.Timers;
+
+namespace SikhHistory.Views;
+
+public partial class MonthsPage : ContentPage
+{
+    public Color BarBackgroundColor { get; set; }
+
+    public MonthsPage()
+	{
+        // Must run first: it creates lbldefi and contentsStack from the XAML.
+        InitializeComponent();
+    }
+
+    protected override bool OnBackButtonPressed()
+    {
+        return false;
+    }
+}

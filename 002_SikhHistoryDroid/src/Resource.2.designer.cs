@@ -1,0 +1,19 @@
+#pragma warning disable 1591
+
+namespace SikhHistory.Droid {
+    
+    
+    public partial class Resource {
+        
+        public partial class Styleable {
+            
+            static Styleable() {
+                Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Styleable() {
+            }
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,113 @@
+using Android.App;
+using Android.Widget;
+using Android.OS;
+using Android.Content;
+using Android.Views;
+using System;
+using Firebase.Iid;
+using Android.Util;
+using Firebase.Messaging;
+
+namespace SikhHistory.Droid
+{
+    /// <summary>
+    /// The intent filter action is the activity's own name, so an intent or notification that names
+    /// this action opens this screen.
+    /// </summary>
+    [Activity(Name = "com.SikhHistory.SecondActivity")]
+    [IntentFilter(new[] { "com.SikhHistory.SecondActivity" }, Categories = new[] { "android.intent.category.DEFAULT", "android.intent.category.BROWSABLE" })]
+
+    public class SecondActivity : Activity
+    {
+        TextView title;
+        TextView message2;
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            // The theme is set before SetContentView so the layout is inflated with it.
+            SetTheme(Resource.Style.Theme_Droid);
+
+            SetContentView(Resource.Layout.SikhHistory);
+            try
+            {
+                Boolean test = true;
+
+                title = FindViewById<TextView>(Resource.Id.myTextview);
+                message2 = FindViewById<TextView>(Resource.Id.myTextviewmessage);
+
+
+                try
+                {
+                    // Extras is null when the activity starts with no data. Then only the title
+                    // shows "Extra null" and the message view keeps its layout text.
+                    if (Intent.Extras != null)
+                    {
+                        string alertTitle = string.Empty;
+                        string alertMessage = string.Empty;
+                        string key2 = string.Empty;
+                        // Every extra is read as a string. Bundle.GetString returns null for
+                        // non-string values, and adding null to a string adds nothing.
+                        foreach (var key in Intent.Extras.KeySet())
+                        {
+                            {
+                                var value = Intent.Extras.GetString(key);
+                                key2 += "--" + value;
+                                if (key == "title")
+                                {
+                                    test = true;
+                                    alertTitle = value;
+                                }
+                                if (key == "message")
+                                {
+                                    alertMessage = value;
+                                }
+                                if (key == "message2")
+                                {
+                                    // The parts message2 to message5 are appended in the order
+                                    // KeySet returns the keys.
+                                    alertMessage += value;
+                                }
+                                if (key == "message3")
+                                {
+                                    alertMessage += value;
+                                }
+                                if (key == "message4")
+                                {
+                                    alertMessage += value;
+                                }
+                                if (key == "message5")
+                                {
+                                    alertMessage += value;
+                                }
+                            }
+                        }
+
+                        // A missing title or message key leaves an empty string, which clears that
+                        // view.
+                        title.Text = alertTitle;
+                        message2.Text = alertMessage;
+
+                    }
+                    else
+                    {
+                        title.Text = "Extra null";
+                    }
+
+                }
+                catch
+                {
+                }
+            }
+            catch (Exception ex)
+            {
+
+
+            }
+
+        }
+    }
+
+
+
+}
