@@ -1,0 +1,17 @@
+using System;
+using Android.App;
+using Android.Runtime;
+
+namespace SikhHistory
+{
+	[Application]
+	public class MainApplication : MauiApplication
+	{
+		public MainApplication(IntPtr handle, JniHandleOwnership ownership)
+			: base(handle, ownership)
+		{
+		}
+
+		protected override MauiApp CreateMauiApp() => MauiProgram.CreateMauiApp();
+	}
+}
