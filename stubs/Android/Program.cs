@@ -13,8 +13,10 @@ if (args.Length == 0)
 var app = Assembly.LoadFrom(Path.GetFullPath(args[0]));
 Intent intent = null;
 var i = 1;
-for (; i < args.Length && !Step(); i++)
+for (; i < args.Length; i++)
 {
+    if (Step())
+        continue;
     if (args[i] == "-a")
         intent = new Intent(args[++i]);
     else if (args[i] == "-e")
