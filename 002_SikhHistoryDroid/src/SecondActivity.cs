@@ -46,6 +46,7 @@ namespace SikhHistory.Droid
                         string alertTitle = string.Empty;
                         string alertMessage = string.Empty;
                         string key2 = string.Empty;
+                        string[] messageParts = new string[5];
                         // Every extra is read as a string. Bundle.GetString returns null for
                         // non-string values, and adding null to a string adds nothing.
                         foreach (var key in Intent.Extras.KeySet())
@@ -60,28 +61,29 @@ namespace SikhHistory.Droid
                                 }
                                 if (key == "message")
                                 {
-                                    alertMessage = value;
+                                    messageParts[0] = value;
                                 }
                                 if (key == "message2")
                                 {
-                                    // The parts message2 to message5 are appended in the order
-                                    // KeySet returns the keys.
-                                    alertMessage += value;
+                                    // Each part keeps its place, whatever order KeySet returns
+                                    // the keys in; the parts are joined after the loop.
+                                    messageParts[1] = value;
                                 }
                                 if (key == "message3")
                                 {
-                                    alertMessage += value;
+                                    messageParts[2] = value;
                                 }
                                 if (key == "message4")
                                 {
-                                    alertMessage += value;
+                                    messageParts[3] = value;
                                 }
                                 if (key == "message5")
                                 {
-                                    alertMessage += value;
+                                    messageParts[4] = value;
                                 }
                             }
                         }
+                        alertMessage = string.Concat(messageParts);
 
                         // A missing title or message key leaves an empty string, which clears that
                         // view.

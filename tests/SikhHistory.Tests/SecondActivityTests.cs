@@ -27,6 +27,14 @@ public class SecondActivityTests
             .PutExtra("message5", ", five");
 
         Assert.Equal(new[] { "SecondActivity", "Gurpurab", "Part one, two, three, five" }, Deliver(intent));
+
+        var shuffled = new Intent("com.SikhHistory.SecondActivity")
+            .PutExtra("message3", ", three")
+            .PutExtra("message2", ", two")
+            .PutExtra("title", "Gurpurab")
+            .PutExtra("message", "Part one");
+
+        Assert.Equal(new[] { "SecondActivity", "Gurpurab", "Part one, two, three" }, Deliver(shuffled));
     }
 
     [Fact]
