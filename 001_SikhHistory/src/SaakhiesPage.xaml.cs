@@ -30,6 +30,13 @@ public partial class SaakhiesPage : ContentPage
         }
     }
 
+    protected override void OnDisappearing()
+    {
+        base.OnDisappearing();
+        // Closing the page lets the screen sleep again.
+        DeviceDisplay.KeepScreenOn = false;
+    }
+
     void webviewNavigating(object sender, WebNavigatingEventArgs e)
     {
         // Shown on every navigation, including links followed inside the page, and hidden again
