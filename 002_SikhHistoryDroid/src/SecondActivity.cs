@@ -4,9 +4,6 @@ using Android.OS;
 using Android.Content;
 using Android.Views;
 using System;
-using Firebase.Iid;
-using Android.Util;
-using Firebase.Messaging;
 
 namespace SikhHistory.Droid
 {

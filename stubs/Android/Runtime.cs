@@ -25,25 +25,3 @@ namespace _Microsoft.Android.Resource.Designer
     }
 }
 
-// Namespaces that SecondActivity imports and calls nothing in. Firebase's push service delivers the
-// notification that opens it and is not rebuilt.
-namespace Android.Util
-{
-    static class Placeholder
-    {
-    }
-}
-
-namespace Firebase.Iid
-{
-    static class Placeholder
-    {
-    }
-}
-
-namespace Firebase.Messaging
-{
-    static class Placeholder
-    {
-    }
-}
