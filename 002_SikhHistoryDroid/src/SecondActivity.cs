@@ -17,7 +17,7 @@ namespace SikhHistory.Droid
     public class SecondActivity : Activity
     {
         TextView title;
-        TextView message2;
+        TextView message;
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -28,10 +28,8 @@ namespace SikhHistory.Droid
             SetContentView(Resource.Layout.SikhHistory);
             try
             {
-                Boolean test = true;
-
                 title = FindViewById<TextView>(Resource.Id.myTextview);
-                message2 = FindViewById<TextView>(Resource.Id.myTextviewmessage);
+                message = FindViewById<TextView>(Resource.Id.myTextviewmessage);
 
 
                 try
@@ -41,51 +39,45 @@ namespace SikhHistory.Droid
                     if (Intent.Extras != null)
                     {
                         string alertTitle = string.Empty;
-                        string alertMessage = string.Empty;
-                        string key2 = string.Empty;
                         string[] messageParts = new string[5];
                         // Every extra is read as a string. Bundle.GetString returns null for
                         // non-string values, and adding null to a string adds nothing.
                         foreach (var key in Intent.Extras.KeySet())
                         {
+                            var value = Intent.Extras.GetString(key);
+                            if (key == "title")
                             {
-                                var value = Intent.Extras.GetString(key);
-                                key2 += "--" + value;
-                                if (key == "title")
-                                {
-                                    test = true;
-                                    alertTitle = value;
-                                }
-                                if (key == "message")
-                                {
-                                    messageParts[0] = value;
-                                }
-                                if (key == "message2")
-                                {
-                                    // Each part keeps its place, whatever order KeySet returns
-                                    // the keys in; the parts are joined after the loop.
-                                    messageParts[1] = value;
-                                }
-                                if (key == "message3")
-                                {
-                                    messageParts[2] = value;
-                                }
-                                if (key == "message4")
-                                {
-                                    messageParts[3] = value;
-                                }
-                                if (key == "message5")
-                                {
-                                    messageParts[4] = value;
-                                }
+                                alertTitle = value;
+                            }
+                            if (key == "message")
+                            {
+                                messageParts[0] = value;
+                            }
+                            if (key == "message2")
+                            {
+                                // Each part keeps its place, whatever order KeySet returns
+                                // the keys in; the parts are joined after the loop.
+                                messageParts[1] = value;
+                            }
+                            if (key == "message3")
+                            {
+                                messageParts[2] = value;
+                            }
+                            if (key == "message4")
+                            {
+                                messageParts[3] = value;
+                            }
+                            if (key == "message5")
+                            {
+                                messageParts[4] = value;
                             }
                         }
-                        alertMessage = string.Concat(messageParts);
+                        string alertMessage = string.Concat(messageParts);
 
                         // A missing title or message key leaves an empty string, which clears that
                         // view.
                         title.Text = alertTitle;
-                        message2.Text = alertMessage;
+                        message.Text = alertMessage;
 
                     }
                     else
@@ -98,7 +90,7 @@ namespace SikhHistory.Droid
                 {
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
 
