@@ -66,7 +66,7 @@ namespace SikhHistory
             page.Html = "<html><body style='color: white;background-color: #EB7125;font-size: 20;'><marquee>ਸਰਬ ਰੋਗ ਕਾ ਅਉਖਦੁ ਨਾਮੁ ॥ 'ਵਾਹਿਗੁਰੂ' 'ਵਾਹਿਗੁਰੂ' 'ਵਾਹਿਗੁਰੂ' 'ਵਾਹਿਗੁਰੂ' 'ਵਾਹਿਗੁਰੂ' ਦੁਖ ਭੰਜਨੁ ਤੇਰਾ ਨਾਮੁ ਜੀ ਦੁਖ ਭੰਜਨੁ ਤੇਰਾ ਨਾਮੁ ॥</marquee></body></html>";
             webView.Source = page;
         }        
-        async void ExitClick(object sender, EventArgs e)
+        async void RefreshClick(object sender, EventArgs e)
         {
             try
             {

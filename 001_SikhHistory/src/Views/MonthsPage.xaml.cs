@@ -8,7 +8,7 @@ public partial class MonthsPage : ContentPage
 
     public MonthsPage()
 	{
-        // Must run first: it creates lbldefi and contentsStack from the XAML.
+        // Must run first: it creates lbltitle and contentsStack from the XAML.
         InitializeComponent();
     }
 
