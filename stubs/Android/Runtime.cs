@@ -24,4 +24,3 @@ namespace _Microsoft.Android.Resource.Designer
     {
     }
 }
-
